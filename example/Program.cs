@@ -25,8 +25,8 @@ public static class Program
 
     public static void Load(string lesson)
     {
-        var spawner = new GameObject("Spawner", typeof(PoinSpewnner));
-        spawner.GetComponent<PoinSpewnner>().poin = new GameObject("Poin", typeof(Collider2D), typeof(PoinManager));
+        var spawner = new GameObject("Spawner", typeof(PoinSpawner));
+        spawner.GetComponent<PoinSpawner>().poin = new GameObject("Poin", typeof(Collider2D), typeof(PoinManager));
         Type ball = lesson == "PB1" ? typeof(BallMovement) : lesson == "PB2" ? typeof(BallController) : lesson == "PB3" ? typeof(BallMovement_PB3) : typeof(BallController_Pb5);
         PlayerLoop.objects = new() { new GameObject("Ball", typeof(Rigidbody2D), typeof(Collider2D), ball) };
         if (lesson == "PB5")

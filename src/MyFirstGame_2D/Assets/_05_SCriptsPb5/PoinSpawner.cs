@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class PoinSpewnner : MonoBehaviour
+public class PoinSpawner : MonoBehaviour
 {
     public GameObject poin;
     public float spawnrate = 3f;
