@@ -25,8 +25,8 @@ public class BallController_Pb5 : MonoBehaviour
         }
         if (Move && (Vector2)transform.position != mousePosition)
         {
-            float x = MoveMouseSpeed * Time.deltaTime;
-            transform.position = Vector2.MoveTowards(transform.position, mousePosition, x);
+            float step = MoveMouseSpeed * Time.deltaTime;
+            transform.position = Vector2.MoveTowards(transform.position, mousePosition, step);
         }
         else
         {
