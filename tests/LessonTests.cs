@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class JobTests
+public class LessonTests
 {
     const string Place = @"\((-1.00|-2.00|-3.10|2.40|3.20|1.00), (3.20|2.40|1.40|-1.00|3.00|-2.50|-3.20)\)\n";
 
